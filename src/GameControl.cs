@@ -1,0 +1,8 @@
+using UnityEngine;
+public class GameControl : MonoBehaviour {
+	public static GameControl instance;
+	public Timer timer;
+	void Awake() {
+		instance = this;
+	}
+}

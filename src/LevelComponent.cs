@@ -1,0 +1,4 @@
+using UnityEngine;
+public class LevelComponent : MonoBehaviour {
+	public float[] starTimers;
+}
