@@ -22,7 +22,7 @@ public class BikeGUI : MonoBehaviour {
 	public Text numberText;	
 	public GameObject[] visables;
 	private int gearst;
-	private long p;
+	private long frame;
 	private float thisAngle = -150;
 
 	public void Zoom(bool zoom) {
@@ -86,11 +86,11 @@ public class BikeGUI : MonoBehaviour {
 	}
 
 	void Update() {
-		// Refreshes the timer text only on every third frame; p starts at 0, so the first frame
+		// Refreshes the timer text only on every third frame; frame starts at 0, so the first frame
 		// updates.
-		if (p % 3 == 0) {
+		if (frame % 3 == 0) {
 			timerText.text = BikeConstants.TimerFormat2 (GameControl.instance.timer.f_CurTime);
 		}
-		p++;
+		frame++;
 	}
 }
